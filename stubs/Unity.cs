@@ -1,4 +1,4 @@
-// Stand-ins for Unity, TextMeshPro and DOTween: only what src/ and the example host call.
+// Stand-ins for Unity, TextMeshPro and DOTween, for src/ and the example host.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections.Generic;
@@ -10,13 +10,18 @@ namespace UnityEngine
 {
 	public class MonoBehaviour
 	{
-		public Transform transform = new();
+		public Transform transform = new Transform();
 		public MonoBehaviour[] components;
 
-		public T GetComponent<T>() => components.OfType<T>().First();
+		public T GetComponent<T>()
+		{
+			return components.OfType<T>().First();
+		}
 
-		public void SendMessage(string methodName) =>
-			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+		public void SendMessage(string methodName)
+		{
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+		}
 	}
 
 	public class Transform
@@ -26,7 +31,10 @@ namespace UnityEngine
 
 	public static class Quaternion
 	{
-		public static Vector3 Euler(Vector3 euler) => euler;
+		public static Vector3 Euler(Vector3 euler)
+		{
+			return euler;
+		}
 	}
 
 	public class Camera : MonoBehaviour
@@ -46,9 +54,15 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		public static float value => System.Random.Shared.NextSingle();
+		public static float value
+		{
+			get { return System.Random.Shared.NextSingle(); }
+		}
 
-		public static float Range(float min, float max) => min + (max - min) * value;
+		public static float Range(float min, float max)
+		{
+			return min + (max - min) * value;
+		}
 	}
 }
 
@@ -65,9 +79,17 @@ namespace DG.Tweening
 	public class Tween
 	{
 		public Transform target;
-		public Action<float> apply;
-		public float duration, elapsed;
+		Action<float> apply;
+		float duration, elapsed;
 		Action onComplete;
+
+		public Tween(Transform target, Vector3 start, Action<Vector3> set, Vector3 punch, float duration, int vibrato)
+		{
+			this.target = target;
+			this.duration = duration;
+			apply = p => set(start + punch * MathF.Sin(MathF.PI * vibrato * p) * (1 - p));
+			DOTween.tweens.Add(this);
+		}
 
 		public Tween OnComplete(Action action)
 		{
@@ -90,25 +112,26 @@ namespace DG.Tweening
 
 	public static class DOTween
 	{
-		static List<Tween> tweens = new();
+		internal static List<Tween> tweens = new List<Tween>();
 
-		public static void Update(float deltaTime) => tweens.RemoveAll(tween => tween.Advance(deltaTime));
-
-		public static void DOComplete(this Transform transform) =>
-			tweens.RemoveAll(tween => tween.target == transform && tween.Advance(tween.duration));
-
-		public static Tween DOPunchScale(this Transform transform, Vector3 punch, float duration, int vibrato, float elasticity) =>
-			Punch(transform, transform.localScale, value => transform.localScale = value, punch, duration, vibrato);
-
-		public static Tween DOPunchRotation(this Transform transform, Vector3 punch, float duration, int vibrato, float elasticity) =>
-			Punch(transform, transform.localRotation, value => transform.localRotation = value, punch, duration, vibrato);
-
-		static Tween Punch(Transform transform, Vector3 start, Action<Vector3> set, Vector3 punch, float duration, int vibrato)
+		public static void Update(float deltaTime)
 		{
-			Tween tween = new Tween { target = transform, duration = duration,
-				apply = p => set(start + punch * MathF.Sin(MathF.PI * vibrato * p) * (1 - p)) };
-			tweens.Add(tween);
-			return tween;
+			tweens.RemoveAll(tween => tween.Advance(deltaTime));
+		}
+
+		public static void DOComplete(this Transform transform)
+		{
+			tweens.RemoveAll(tween => tween.target == transform && tween.Advance(float.MaxValue));
+		}
+
+		public static Tween DOPunchScale(this Transform transform, Vector3 punch, float duration, int vibrato, float elasticity)
+		{
+			return new Tween(transform, transform.localScale, value => transform.localScale = value, punch, duration, vibrato);
+		}
+
+		public static Tween DOPunchRotation(this Transform transform, Vector3 punch, float duration, int vibrato, float elasticity)
+		{
+			return new Tween(transform, transform.localRotation, value => transform.localRotation = value, punch, duration, vibrato);
 		}
 	}
 }
