@@ -6,14 +6,14 @@ public class CameraAspect : MonoBehaviour {
 	private float currentWindowAspect = -1;
 	// Use this for initialization
 	void Start () {
-		currentWindowAspect = (float)Screen.width / (float)Screen.height;
+		currentWindowAspect = (float)Screen.width / Screen.height;
 		Refresh();
 	}
 	
 
 	// Update is called once per frame
 	void Update () {
-		float windowaspect = (float)Screen.width / (float)Screen.height;
+		float windowaspect = (float)Screen.width / Screen.height;
 		if(currentWindowAspect != windowaspect)
         {
 			currentWindowAspect = windowaspect;
