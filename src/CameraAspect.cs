@@ -22,10 +22,9 @@ public class CameraAspect : MonoBehaviour {
 	}
 	void Refresh()
     {
-		float windowaspect = currentWindowAspect;
 		// Below 1 the window is narrower than the target, e.g. 4:3 gives 0.75, so bars go top and
 		// bottom with rect y 0.125.
-		float scaleheight = windowaspect / targetaspect;
+		float scaleheight = currentWindowAspect / targetaspect;
 
 		Camera camera = GetComponent<Camera>();
 
